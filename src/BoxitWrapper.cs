@@ -94,6 +94,7 @@ public class BoxitWrapper: IMyCloud
 	/// </summary>
 	public void Unlink()
 	{
+		boxitClient.Unauthorize();
 	}
 	
 	/// <summary>
