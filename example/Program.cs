@@ -38,11 +38,13 @@ public static class Program
 		File.WriteAllText(Path.Combine(Application.persistentDataPath, "Info"), "info");
 		File.WriteAllText(Path.Combine(Application.persistentDataPath, "slot1"), "saved game 1");
 		cloud.Backup();
-		Console.WriteLine("Backup: cloud holds " + string.Join(", ", Array.ConvertAll(Directory.GetFiles(cloudFolder), Path.GetFileName)));
+		Console.WriteLine("Backup: cloud holds " + string.Join(", ", Array.ConvertAll(Directory.GetFiles(cloudFolder), Path.GetFileName)) + "; IsBackupError: " + cloud.IsBackupError());
 		File.Delete(Path.Combine(Application.persistentDataPath, "slot1"));
 		cloud.Restore();
 		Console.WriteLine("Restore: slot1 reads \"" + File.ReadAllText(Path.Combine(Application.persistentDataPath, "slot1")) + "\"");
 		Console.WriteLine("Message box: " + reg.game.GetMessageBoxText());
+		cloud.DelteFile("Info");
+		Console.WriteLine("DelteFile(Info): cloud holds " + string.Join(", ", Array.ConvertAll(Directory.GetFiles(cloudFolder), Path.GetFileName)));
 		cloud.Unlink();
 		Console.WriteLine("Unlink, IsLinked: " + cloud.IsLinked());
 
@@ -68,9 +70,14 @@ public static class Program
 		var texture = (Texture2D)typeof(CameraFade).GetField("m_FadeTexture", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cameraFade);
 		Time.deltaTime = 0.25f;
 		cameraFade.FadeIn();
+		Event.current = new Event();
 		for (var frame = 1; texture.GetPixel(0, 0).a > 0f; frame++)
 		{
-			onGUI.Invoke(cameraFade, null);
+			foreach (var type in new[] { EventType.Layout, EventType.Repaint })
+			{
+				Event.current.type = type;
+				onGUI.Invoke(cameraFade, null);
+			}
 			Console.WriteLine("Frame " + frame + ": alpha " + texture.GetPixel(0, 0).a.ToString("0.000"));
 		}
 

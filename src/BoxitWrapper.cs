@@ -387,6 +387,7 @@ public class BoxitWrapper: IMyCloud
 	/// </param>
 	private void DelegateUploadFileFailure(long requestID, string error)
 	{
+		flagBackUpError = true;
 		mReg.game.ShowMessageBox(
 			string.Empty,
 			"Upload Failed: The save game was stored on the device only. ^Make sure you are connected to a network. ^^" + error);
@@ -477,9 +478,8 @@ public class BoxitWrapper: IMyCloud
 	/// </param>
 	public void DelteFile(string filename)
 	{
-		// Unlike upload and download, the name is passed as is, without the remote prefix.
 		boxitClient.Delete(
-			filename, // remote path inside the sandbox
+			"kingturn_underworld_" + filename, // remote path inside the sandbox
 			DelegateDeleteFileSuccess,
 			DelegateDeleteFileFailure);
 	}

@@ -27,12 +27,21 @@ public class CameraFade : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Each GUI pass moves the colour by the per-second delta times the frame time. It snaps to the
-	/// target when the remaining alpha gap is smaller than one step, so the fade cannot overshoot.
+	/// The texture made in Awake is not freed with the component, so it is destroyed here.
+	/// </summary>
+	private void OnDestroy()
+	{
+		Destroy(m_FadeTexture);
+	}
+	
+	/// <summary>
+	/// Each frame's Repaint pass moves the colour by the per-second delta times the frame time. It
+	/// snaps to the target when the remaining alpha gap is smaller than one step, so the fade cannot
+	/// overshoot.
 	/// </summary>
 	private void OnGUI()
 	{
-  		if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor)
+  		if (m_CurrentScreenOverlayColor != m_TargetScreenOverlayColor && Event.current.type == EventType.Repaint)
 		{
 			if (Mathf.Abs(m_CurrentScreenOverlayColor.a - m_TargetScreenOverlayColor.a) < Mathf.Abs(m_DeltaColor.a) * Time.deltaTime)
 			{
@@ -71,6 +80,7 @@ public class CameraFade : MonoBehaviour
 	{
 		if (fadeDuration <= 0f)
 		{
+			m_TargetScreenOverlayColor = newScreenOverlayColor;
 			SetScreenOverlayColor(newScreenOverlayColor);
 		}
 		else

@@ -91,7 +91,15 @@ namespace Boxit2
 				failure(requestID, "local file not found: " + localPath);
 				return requestID;
 			}
-			File.Copy(local, Path.Combine(sandboxFolder, remotePath), true);
+			try
+			{
+				File.Copy(local, Path.Combine(sandboxFolder, remotePath), true);
+			}
+			catch (IOException e)
+			{
+				failure(requestID, e.Message);
+				return requestID;
+			}
 			success(requestID, new Metadata());
 			return requestID;
 		}

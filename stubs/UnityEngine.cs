@@ -1,12 +1,22 @@
 // A plain stand-in for the Unity engine, which is not here: it draws nothing. It holds only the
-// members that the scripts call; the host (the example or a test) sets Time.deltaTime and
-// Application.persistentDataPath, and calls Awake and OnGUI as the engine would.
+// members that the scripts call; the host (the example or a test) sets Time.deltaTime,
+// Application.persistentDataPath and Event.current, and calls Awake and OnGUI as the engine would.
 using System;
 using System.IO;
 
 namespace UnityEngine
 {
-	public class MonoBehaviour
+	public class Object
+	{
+		/// <summary>
+		/// The engine would free the object's native memory; nothing is held natively here.
+		/// </summary>
+		public static void Destroy(Object obj)
+		{
+		}
+	}
+
+	public class MonoBehaviour : Object
 	{
 	}
 
@@ -66,7 +76,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Texture2D
+	public class Texture2D : Object
 	{
 		private int width;
 		private Color[] pixels;
@@ -122,6 +132,22 @@ namespace UnityEngine
 		public static void Label(Rect position, Texture2D image, GUIStyle style)
 		{
 		}
+	}
+
+	public enum EventType
+	{
+		Repaint,
+		Layout
+	}
+
+	/// <summary>
+	/// The GUI event being handled. The host sets current before each OnGUI call; the engine calls
+	/// OnGUI for several events each frame, one of them a Repaint.
+	/// </summary>
+	public class Event
+	{
+		public static Event current;
+		public EventType type;
 	}
 
 	public static class Screen

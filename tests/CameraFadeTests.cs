@@ -15,6 +15,8 @@ public class CameraFadeTests
 		Call("Awake");
 		texture = (Texture2D)typeof(CameraFade).GetField("m_FadeTexture", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cameraFade);
 		Time.deltaTime = 0.1f;
+		Event.current = new Event();
+		Event.current.type = EventType.Repaint;
 	}
 
 	private void Call(string method)

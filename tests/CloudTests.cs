@@ -83,6 +83,11 @@ public class CloudTests
 		Array.Sort(names, StringComparer.Ordinal);
 		Assert.Equal(new[] { "kingturn_underworld_Info", "kingturn_underworld_slot2", "kingturn_underworld_slot6" }, names);
 		Assert.Equal("six", File.ReadAllText(Path.Combine(cloudFolder, "kingturn_underworld_slot6")));
+
+		Directory.Delete(cloudFolder, true);
+		cloud.Backup();
+		Assert.True(cloud.IsBackupError());
+		Assert.StartsWith("Upload Failed", reg.game.GetMessageBoxText());
 	}
 
 	[Fact]
@@ -120,14 +125,13 @@ public class CloudTests
 	}
 
 	[Fact]
-	public void DelteFileRemovesTheNameAsGivenAndUnlinkUnlinks()
+	public void DelteFileRemovesTheUploadedFileAndUnlinkUnlinks()
 	{
 		Link();
-		File.WriteAllText(Path.Combine(cloudFolder, "slot4"), "four");
-		File.WriteAllText(Path.Combine(cloudFolder, "kingturn_underworld_slot4"), "four");
+		WriteLocal("slot4", "four");
+		cloud.UploadFile("slot4");
 		cloud.DelteFile("slot4");
-		Assert.False(File.Exists(Path.Combine(cloudFolder, "slot4")));
-		Assert.True(File.Exists(Path.Combine(cloudFolder, "kingturn_underworld_slot4")));
+		Assert.False(File.Exists(Path.Combine(cloudFolder, "kingturn_underworld_slot4")));
 		cloud.Unlink();
 		Assert.False(cloud.IsLinked());
 	}
