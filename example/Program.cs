@@ -14,6 +14,7 @@ public static class Program
 		Directory.CreateDirectory(Application.persistentDataPath);
 		var cloudFolder = Path.Combine(folder, "cloud");
 		Console.WriteLine("Folder: " + folder);
+		string CloudFiles() => string.Join(", ", Array.ConvertAll(Directory.GetFiles(cloudFolder), Path.GetFileName));
 
 		var reg = new SystemRegistry();
 		IMyCloud cloud = new BoxitWrapper(reg, new Boxit2.BoxitClient(cloudFolder));
@@ -38,13 +39,13 @@ public static class Program
 		File.WriteAllText(Path.Combine(Application.persistentDataPath, "Info"), "info");
 		File.WriteAllText(Path.Combine(Application.persistentDataPath, "slot1"), "saved game 1");
 		cloud.Backup();
-		Console.WriteLine("Backup: cloud holds " + string.Join(", ", Array.ConvertAll(Directory.GetFiles(cloudFolder), Path.GetFileName)) + "; IsBackupError: " + cloud.IsBackupError());
+		Console.WriteLine("Backup: cloud holds " + CloudFiles() + "; IsBackupError: " + cloud.IsBackupError());
 		File.Delete(Path.Combine(Application.persistentDataPath, "slot1"));
 		cloud.Restore();
 		Console.WriteLine("Restore: slot1 reads \"" + File.ReadAllText(Path.Combine(Application.persistentDataPath, "slot1")) + "\"");
 		Console.WriteLine("Message box: " + reg.game.GetMessageBoxText());
 		cloud.DelteFile("Info");
-		Console.WriteLine("DelteFile(Info): cloud holds " + string.Join(", ", Array.ConvertAll(Directory.GetFiles(cloudFolder), Path.GetFileName)));
+		Console.WriteLine("DelteFile(Info): cloud holds " + CloudFiles());
 		cloud.Unlink();
 		Console.WriteLine("Unlink, IsLinked: " + cloud.IsLinked());
 
