@@ -9,13 +9,13 @@ using System.Collections.Generic;
 public class ObjList
 {
 	private SystemRegistry mReg;
-	private FlexList objList;
+	private ArrayList objList;
 	private int treasureCount;
 	
 	public ObjList(SystemRegistry reg)
 	{
 		mReg = reg;
-		objList = new FlexList();
+		objList = new ArrayList();
 		treasureCount = 0;
 	}
 
