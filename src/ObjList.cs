@@ -21,8 +21,7 @@ public class ObjList
 
 	public void Add(byte type, string info, int gridX, int gridY)
 	{
-		var obj = new Obj(mReg, type, info, gridX, gridY);
-		Add(obj);
+		Add(new Obj(mReg, type, info, gridX, gridY));
 	}
 
 	/// <summary>
@@ -274,7 +273,7 @@ public class ObjList
 	/// </summary>
 	public void Remove(int x, int y)
 	{
-		var enumerator = (IEnumerator)objList.GetEnumerator();
+		var enumerator = objList.GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			Obj myObj = (Obj)enumerator.Current;
@@ -288,6 +287,6 @@ public class ObjList
 	
 	public IEnumerator GetEnumerator()
 	{
-		return (IEnumerator)objList.GetEnumerator();
+		return objList.GetEnumerator();
 	}
 }
