@@ -147,7 +147,7 @@ public class BoxitWrapper: IMyCloud
 	        if (stringLength <= 0) return returnValue;
 	        if (text != null && text.Length > maxLength) 
 			{
-	            returnValue = text.Substring(0, stringLength).TrimEnd().ToString() + suffix;
+	            returnValue = text.Substring(0, stringLength).TrimEnd() + suffix;
 	        }
 	    }
 	    return returnValue;
@@ -289,7 +289,7 @@ public class BoxitWrapper: IMyCloud
 		if (!boxitClient.IsAuthorized)
 			return 0;
 		
-		long requestID = boxitClient.Upload(filename,     // local path
+		return boxitClient.Upload(filename,     // local path
 			"kingturn_underworld_" + filename,// remote path inside the sandbox
 			Boxit2.Requests.UploadModeEnum.overwrite,    // upload mode
 			string.Empty,       // parent revision
@@ -299,8 +299,6 @@ public class BoxitWrapper: IMyCloud
 			DelegateChainUploadFileSuccess,
 			DelegateUploadProgress,
 			DelegateUploadFileFailure);
-		
-		return requestID;
 	}
 	
 	/// <summary>
@@ -341,7 +339,7 @@ public class BoxitWrapper: IMyCloud
 		if (!boxitClient.IsAuthorized)
 			return 0;
 		
-		long requestID = boxitClient.Upload(filename,     		// local path
+		return boxitClient.Upload(filename,     		// local path
 			"kingturn_underworld_" + filename,// remote path inside the sandbox
 			Boxit2.Requests.UploadModeEnum.overwrite,    		// upload mode
 			string.Empty,       // parent revision
@@ -351,8 +349,6 @@ public class BoxitWrapper: IMyCloud
 			DelegateUploadFileSuccess,
 			DelegateUploadProgress,
 			DelegateUploadFileFailure);
-		
-		return requestID;
 	}
 	
 	/// <summary>
