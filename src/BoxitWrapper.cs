@@ -6,13 +6,11 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Wrapper for the IMyCloud interface, which implements the boxit.org API.
+/// Adapts the Boxit2 client to IMyCloud, mapping each local save file to a remote name with a
+/// fixed prefix.
 /// </summary>
 public class BoxitWrapper: IMyCloud
 {	
-	/// <summary>
-	/// Adapts the Boxit2 client to IMyCloud, mapping each local save file to a remote name with a
-	/// fixed prefix.
-	/// </summary>
 	private SystemRegistry mReg;
 	private Boxit2.BoxitClient boxitClient;
 	private bool flagBackUpError = false;

@@ -119,7 +119,6 @@ public class Coord
 	
 	public int GetDistance(Coord coord)
 	{
-		// A null coord gives 100000 so it ranks as farthest when picking the closest target.
 		if (coord == null)
 		{
 			// Very large number so the cloest opponent does not get targetted if there is no valid coordination
